@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using UnityEngine;
+using WavePopulationRandomizer.Data;
+
+namespace WavePopulationRandomizer
+{
+    public static class Randomizer
+    {
+        public static uint GetRandomizedRole(List<RoleSettings> settings)
+        {
+            if(settings == null || settings.Count == 0)
+            {
+                return 0;
+            }
+
+            float totalWeight = 0;
+
+            foreach(RoleSettings setting in settings)
+            {
+                totalWeight += setting.Weight;
+            }
+
+            
+            float num = totalWeight;
+            float num2 = UnityEngine.Random.value * totalWeight;
+            int enemyIndex = settings.Count;
+            while (num >= num2)
+            {
+                enemyIndex--;
+                num -= settings[enemyIndex].Weight;
+            }
+            return settings[enemyIndex].EnemyID;
+        }
+
+    }
+}
