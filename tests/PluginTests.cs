@@ -24,9 +24,9 @@ public class PluginTests
     // Writes the config into the rundown's Custom folder, then loads the plug-in as BepInEx does, or reads the config anew.
     private static void Load(string json)
     {
-        Directory.CreateDirectory(Path.Combine(Folder, "Custom"));
-        File.WriteAllText(Path.Combine(Folder, "Custom", ConfigName + ".json"), json);
         ConfigManager.GameDataPath = Folder;
+        Directory.CreateDirectory(ConfigManager.CustomPath);
+        File.WriteAllText(Path.Combine(ConfigManager.CustomPath, ConfigName + ".json"), json);
         if (loaded)
         {
             WaveSpawnerManager.Setup();
