@@ -20,11 +20,16 @@ namespace WavePopulationRandomizer
                 totalWeight += setting.Weight;
             }
 
+            if(totalWeight <= 0)
+            {
+                return 0;
+            }
+
             
             float num = totalWeight;
             float num2 = UnityEngine.Random.value * totalWeight;
             int enemyIndex = settings.Count;
-            while (num >= num2)
+            while (enemyIndex > 0 && num >= num2)
             {
                 enemyIndex--;
                 num -= settings[enemyIndex].Weight;

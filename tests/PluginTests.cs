@@ -53,10 +53,11 @@ public class PluginTests
     [Fact]
     public void GameAnswerStandsWithoutUsableConfig()
     {
-        Load("[{ 'LinkToWavePopulation': 1, 'Spawns': { 'Standards': [{ 'EnemyID': 13 }], 'Specials': [{ 'EnemyID': 99 }] } }]");
+        Load("[{ 'LinkToWavePopulation': 1, 'Spawns': { 'Standards': [{ 'EnemyID': 13 }], 'Specials': [{ 'EnemyID': 99 }], 'MiniBosses': [{ 'EnemyID': 13, 'Weight': 0 }] } }]");
         Assert.Null(Ask(2, eEnemyType.Standard));
         Assert.Null(Ask(1, eEnemyType.Boss));
         Assert.Null(Ask(1, eEnemyType.Special));
+        Assert.Null(Ask(1, eEnemyType.MiniBoss));
     }
 
     [Fact]
