@@ -26,13 +26,13 @@ namespace WavePopulationRandomizer
             }
 
             
-            float num = totalWeight;
-            float num2 = UnityEngine.Random.value * totalWeight;
+            float remainingWeight = totalWeight;
+            float randomWeight = UnityEngine.Random.value * totalWeight;
             int enemyIndex = settings.Count;
-            while (enemyIndex > 0 && num >= num2)
+            while (enemyIndex > 0 && remainingWeight >= randomWeight)
             {
                 enemyIndex--;
-                num -= settings[enemyIndex].Weight;
+                remainingWeight -= settings[enemyIndex].Weight;
             }
             return settings[enemyIndex].EnemyID;
         }
