@@ -72,11 +72,11 @@ public class PluginTests
     public void MissingCustomFolderOrFileLoadsNothing()
     {
         ConfigManager.GameDataPath = Directory.CreateTempSubdirectory().FullName;
-        Assert.False(JSONUtils.TryGetGetData(ConfigName, out List<RandomizedSpawner> data));
+        Assert.False(JSONUtils.TryGetData(ConfigName, out List<RandomizedSpawner> data));
         Assert.Null(data);
 
         Directory.CreateDirectory(ConfigManager.CustomPath);
-        Assert.False(JSONUtils.TryGetGetData(ConfigName, out data));
+        Assert.False(JSONUtils.TryGetData(ConfigName, out data));
         Assert.Null(data);
     }
 

@@ -6,7 +6,7 @@ namespace WavePopulationRandomizer.Utils
 {
     public static class JSONUtils
     {
-        public static bool TryGetGetData<T>(string file, out T LoadedData)
+        public static bool TryGetData<T>(string file, out T LoadedData)
         {
             LoadedData = default(T);
 
@@ -38,7 +38,7 @@ namespace WavePopulationRandomizer.Utils
         public static string Serialize<T>(T Data) => JsonConvert.SerializeObject(Data, Formatting.Indented);
         public static T GetData<T>(string file)
         {
-            TryGetGetData<T>(file, out var LoadedData);
+            TryGetData<T>(file, out var LoadedData);
             return LoadedData;
         }
 
